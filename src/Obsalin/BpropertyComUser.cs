@@ -1,0 +1,7 @@
+namespace Obsalin
+{
+    public class BpropertyComUser
+    {
+        public BpropertyComUserData data { get; set; }
+    }
+}
