@@ -69,8 +69,7 @@ namespace Obsalin
         }
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var defaultCfg = new AppSettings();
-            SetCfg(defaultCfg);
+            SetCfg(new AppSettings());
         }
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
         {
@@ -128,7 +127,7 @@ namespace Obsalin
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
                     var pre = StringHelper.GetBetween(PhoneFormat.Text, Module1.SERT("ፀ", 1672090468), Module1.SERT("舨", 2134278653));
-                    var items = Extensions.Split(FilterPhoneInitial.Text, Module1.SERT("뫸", 982694591), StringSplitOptions.None);
+                    var items = FilterPhoneInitial.Text.Split(Module1.SERT("뫸", 982694591), StringSplitOptions.None);
                     var lstFinalFilter = new List<string>();
                     foreach (string item in items)
                     {
