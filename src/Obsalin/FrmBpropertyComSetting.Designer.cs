@@ -27,17 +27,17 @@ namespace Obsalin
             this.LblInterval = new UILabel { Name = "LblInterval", Location = new Point(10, 266), AutoSize = true };
             this.LblIntervalList = new UILabel { Name = "LblIntervalList", Location = new Point(20, 294), AutoSize = true };
             this.IntervalListMin = new UITextBox { Name = "IntervalListMin", Location = new Point(160, 291), Size = new Size(50, 23) };
-            this.uiLabel11 = new UILabel { Name = "uiLabel11", Location = new Point(215, 294), AutoSize = true, Text = "-" };
+            this.LblTo1 = new UILabel { Name = "LblTo1", Location = new Point(215, 294), AutoSize = true, Text = "-" };
             this.IntervalListMax = new UITextBox { Name = "IntervalListMax", Location = new Point(230, 291), Size = new Size(50, 23) };
             this.LblSecond1 = new UILabel { Name = "LblSecond1", Location = new Point(290, 294), AutoSize = true };
             this.LblIntervalNextPage = new UILabel { Name = "LblIntervalNextPage", Location = new Point(20, 324), AutoSize = true };
             this.IntervalNextPageMin = new UITextBox { Name = "IntervalNextPageMin", Location = new Point(160, 321), Size = new Size(50, 23) };
-            this.uiLabel7 = new UILabel { Name = "uiLabel7", Location = new Point(215, 324), AutoSize = true, Text = "-" };
+            this.LblTo2 = new UILabel { Name = "LblTo2", Location = new Point(215, 324), AutoSize = true, Text = "-" };
             this.IntervalNextPageMax = new UITextBox { Name = "IntervalNextPageMax", Location = new Point(230, 321), Size = new Size(50, 23) };
             this.LblSecond2 = new UILabel { Name = "LblSecond2", Location = new Point(290, 324), AutoSize = true };
             this.LblIntervalDetail = new UILabel { Name = "LblIntervalDetail", Location = new Point(20, 354), AutoSize = true };
             this.IntervalDetailMin = new UITextBox { Name = "IntervalDetailMin", Location = new Point(160, 351), Size = new Size(50, 23) };
-            this.uiLabel1 = new UILabel { Name = "uiLabel1", Location = new Point(215, 354), AutoSize = true, Text = "-" };
+            this.LblTo3 = new UILabel { Name = "LblTo3", Location = new Point(215, 354), AutoSize = true, Text = "-" };
             this.IntervalDetailMax = new UITextBox { Name = "IntervalDetailMax", Location = new Point(230, 351), Size = new Size(50, 23) };
             this.LblSecond3 = new UILabel { Name = "LblSecond3", Location = new Point(290, 354), AutoSize = true };
             this.LblFilterUrls = new UILabel { Name = "LblFilterUrls", Location = new Point(10, 10), AutoSize = true };
@@ -45,9 +45,9 @@ namespace Obsalin
             this.BtnReset = new UISymbolButton { Name = "BtnReset", Location = new Point(10, 410), Size = new Size(140, 30) };
             this.TabOptions.Controls.AddRange(new Control[] { this.LblLogin, this.LblUsername, this.Username, this.LblPassword, this.Password,
                 this.LblOptions, this.IsSaveOnlyHasPhone, this.LblPhoneFormat, this.PhoneFormat, this.LblFilterPhoneInitial, this.FilterPhoneInitial,
-                this.FilterPhoneInitialInfo, this.LblInterval, this.LblIntervalList, this.IntervalListMin, this.uiLabel11, this.IntervalListMax,
-                this.LblSecond1, this.LblIntervalNextPage, this.IntervalNextPageMin, this.uiLabel7, this.IntervalNextPageMax, this.LblSecond2,
-                this.LblIntervalDetail, this.IntervalDetailMin, this.uiLabel1, this.IntervalDetailMax, this.LblSecond3 });
+                this.FilterPhoneInitialInfo, this.LblInterval, this.LblIntervalList, this.IntervalListMin, this.LblTo1, this.IntervalListMax,
+                this.LblSecond1, this.LblIntervalNextPage, this.IntervalNextPageMin, this.LblTo2, this.IntervalNextPageMax, this.LblSecond2,
+                this.LblIntervalDetail, this.IntervalDetailMin, this.LblTo3, this.IntervalDetailMax, this.LblSecond3 });
             this.TabFilters.Controls.AddRange(new Control[] { this.LblFilterUrls, this.FilterUrls });
             this.Tab1.TabPages.AddRange(new TabPage[] { this.TabOptions, this.TabFilters });
             this.Controls.AddRange(new Control[] { this.Tab1, this.BtnReset });
