@@ -3,7 +3,6 @@
  * its value as given, so blanks, nulls and unparsed coordinates pass through untouched.
  */
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 
 namespace Obsalin
 {

@@ -3,7 +3,6 @@
  * anything assigned, including null strings, is stored and returned unchanged.
  */
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 
 namespace Obsalin
 {
